@@ -66,6 +66,7 @@ namespace Mars.inPhoto.Ps.Gui
             {
                 ApplyZoomSettings();
             }
+            form.Dispose();
         }
 
         /// <summary>
